@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class admin_clear_update : System.Web.UI.Page
+{
+    DB db = new DB();
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            int id = Convert.ToInt32(Request.QueryString["id"]);
+            string strSql = "select * from [clear] where id = " + id + "";
+            DataTable dt = db.reDt(strSql);
+
+            title.Text = dt.Rows[0]["title"].ToString();
+            date.Text = dt.Rows[0]["cleardate"].ToString();
+            tbContent.Text = dt.Rows[0]["content"].ToString();
+        }
+    }
+
+    protected void tj_Click(object sender, EventArgs e)
+    {
+        string title1 = title.Text.Trim();//去首尾空格
+        string date1 = date.Text.Trim();//去首尾空格
+        string content1 = tbContent.Text.Trim();//去首尾空格
+        if (title1 == "")
+        {
+            Response.Write(db.MessageBoxPage("简介不能为空"));
+            return;
+        }
+        int id = Convert.ToInt32(Request.QueryString["id"]);
+        string strSql2 = "update [clear] set title= '" + title1.Replace("'", "’") + "',cleardate= '" + date1.Replace("'", "’") + "',content= '" + content1.Replace("'", "’") + "'  where id = " + id + "";
+        int result = db.sqlEx(strSql2);
+
+        if (result > 0)
+        {
+            Response.Write(db.MessageBox("修改成功！", "clear.aspx"));
+        }
+    }
+}
