@@ -13,7 +13,7 @@ public partial class admin_productions_add : System.Web.UI.Page
     {
         if (Session["admin"] == null)
         {
-            Response.Write(db.MessageBox("请登录!", "manager.aspx"));
+            Response.Write(db.MessageBox("请登录!", "../manager.aspx"));
         }
     }
 
@@ -32,7 +32,7 @@ public partial class admin_productions_add : System.Web.UI.Page
         int result = db.sqlEx(strSql);
         if (result > 0)
         {
-            Response.Write(db.MessageBox("添加成功！", "productions.aspx"));
+            Response.Write(db.MessageBox("添加成功！", "Default.aspx"));
         }
     }
 }

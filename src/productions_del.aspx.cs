@@ -25,7 +25,7 @@ public partial class admin_productions_del : System.Web.UI.Page
         int result = db.sqlEx(strSql);
         if (result > 0)
         {
-            Response.Write(db.MessageBox("删除成功！", "productions.aspx"));
+            Response.Write(db.MessageBox("删除成功！", "Default.aspx"));
         }
     }
 }

@@ -42,7 +42,7 @@ public partial class admin_productions_update : System.Web.UI.Page
 
         if (result > 0)
         {
-            Response.Write(db.MessageBox("修改成功！", "productions.aspx"));
+            Response.Write(db.MessageBox("修改成功！", "Default.aspx"));
         }
     }
 }
