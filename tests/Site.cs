@@ -61,18 +61,21 @@ public sealed class Site : IDisposable
     }
 }
 
-// Gets pages and posts their forms back as a browser does: every field with its value, those given changed,
-// and the clicked button; a file given as (name, bytes) goes as multipart form data.
+// Gets pages and posts their forms back as a browser does: the form of the page last shown at that address
+// (got first if another is shown), every field with its value, those given changed, and the clicked button;
+// a file given as (name, bytes) goes as multipart form data.
 public class Browser(Uri address)
 {
     readonly HttpClient http = new(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = address };
 
-    public string Get(string url) => http.GetStringAsync(url).Result;
+    string shown, shownUrl;
+
+    public string Get(string url) => shown = http.GetStringAsync(shownUrl = url).Result;
 
     public string Post(string url, string button, params (string Name, object Value)[] fields)
     {
         var form = new Dictionary<string, object>();
-        foreach (Match input in Regex.Matches(Get(url), "<input ([^>]*)>|<textarea [^>]*name=\"([^\"]*)\"[^>]*>\r?\n?(.*?)</textarea>", RegexOptions.Singleline))
+        foreach (Match input in Regex.Matches(shownUrl == url ? shown : Get(url), "<input ([^>]*)>|<textarea [^>]*name=\"([^\"]*)\"[^>]*>\r?\n?(.*?)</textarea>", RegexOptions.Singleline))
         {
             string Attribute(string name) => WebUtility.HtmlDecode(Regex.Match(input.Groups[1].Value, name + "=\"([^\"]*)\"").Groups[1].Value);
             if (input.Groups[2].Success) form[input.Groups[2].Value] = WebUtility.HtmlDecode(input.Groups[3].Value);
@@ -91,5 +94,5 @@ public class Browser(Uri address)
         return Send(url, multipart);
     }
 
-    string Send(string url, HttpContent form) => http.PostAsync(url, form).Result.Content.ReadAsStringAsync().Result;
+    string Send(string url, HttpContent form) => shown = http.PostAsync(url, form).Result.Content.ReadAsStringAsync().Result;
 }
