@@ -7,7 +7,8 @@ using Xunit;
 [CollectionDefinition("site")]
 public class SiteCollection : ICollectionFixture<Site> { }
 
-// The built site served by run.sh on a free loopback port, from a copy of its own with a fresh database.
+// The built site served by run.sh on a free loopback port from a folder of its own: links to the site,
+// a fresh database made from schema.sql and its own Upload/.
 public sealed class Site : IDisposable
 {
     static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
@@ -25,15 +26,15 @@ public sealed class Site : IDisposable
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
         Address = new Uri($"http://127.0.0.1:{port}/");
-        var start = new ProcessStartInfo(Path.Combine(Root, "run.sh")) { RedirectStandardOutput = true };
+        var start = new ProcessStartInfo(Path.Combine(Root, "run.sh"));
         start.Environment["SITE"] = Dir;
         start.Environment["PORT"] = port.ToString();
         server = Process.Start(start);
         using var http = new HttpClient();
-        for (int i = 0; ; i++)
+        for (int i = 0; i < 120; i++) // until the first page answers, a minute at most
         {
             try { if (http.GetAsync(new Uri(Address, "manager.aspx")).Result.IsSuccessStatusCode) break; }
-            catch (AggregateException) when (i < 120) { }
+            catch (AggregateException) { }
             Thread.Sleep(500);
         }
     }
@@ -55,7 +56,7 @@ public sealed class Site : IDisposable
 
     public void Dispose()
     {
-        server.Kill(true);
+        Process.Start("kill", server.Id.ToString()).WaitForExit(); // run.sh stops its servers
         server.WaitForExit();
         Directory.Delete(Dir, true);
     }
