@@ -16,6 +16,7 @@ public partial class admin_Default : System.Web.UI.Page
         if (Session["admin"] == null)
         {
             Response.Write(db.MessageBox("请你登录！", "../manager.aspx"));
+            Response.End();
             return;
         }
         string WtSql = "select * from productions";

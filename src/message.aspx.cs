@@ -17,6 +17,7 @@ public partial class admin_message : System.Web.UI.Page
         if (Session["admin"] == null)
         {
             Response.Write(db.MessageBox("请你登录！", "../manager.aspx"));
+            Response.End();
             return;
         }
         string WtSql = "select * from message ";

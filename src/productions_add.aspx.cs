@@ -14,6 +14,7 @@ public partial class admin_productions_add : System.Web.UI.Page
         if (Session["admin"] == null)
         {
             Response.Write(db.MessageBox("请登录!", "../manager.aspx"));
+            Response.End();
         }
     }
 

@@ -15,6 +15,7 @@ public partial class admin_slideshow_update : System.Web.UI.Page
         if (Session["admin"] == null)
         {
             Response.Write(db.MessageBox("请你登录！", "../manager.aspx"));
+            Response.End();
         }
     }
 

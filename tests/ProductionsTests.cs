@@ -15,6 +15,28 @@ public class ProductionsTests(Site site)
         Assert.DoesNotContain("manager.aspx", browser.Get("admin/Default.aspx"));
     }
 
+    [Theory]
+    [InlineData("Default.aspx", null)]
+    [InlineData("clear.aspx", null)]
+    [InlineData("message.aspx", null)]
+    [InlineData("productions_add.aspx", "tj")]
+    [InlineData("productions_update.aspx?id=1", "tj")]
+    [InlineData("clear_update.aspx?id=1", "tj")]
+    [InlineData("resume1_update.aspx?id=1", "preview")]
+    [InlineData("resume2_update.aspx?id=1", "tj")]
+    [InlineData("webtopic_update.aspx?id=1", "preview")]
+    [InlineData("slideshow_update.aspx", "preview")]
+    public void APagePostedBackWithoutTheLogInOnlyAsksForIt(string page, string button)
+    {
+        site.Sql("insert or ignore into productions (id, title) values (1, 'first')");
+        var browser = site.LogIn();
+        browser.Get("admin/" + page);
+        browser.Forget();
+        string answer = browser.Post("admin/" + page, button, button == null ? [("__EVENTTARGET", "AspNetPager1")]
+            : [("title", "anonymous"), ("imgUpload", ("photo.png", new byte[] { 137, 80, 78, 71 }))]);
+        Assert.Matches("^<script>alert\\('[^']*'\\);location.href='../manager.aspx';</script>$", answer);
+    }
+
     [Fact]
     public void TheListPagesThroughTheProductions()
     {

@@ -67,9 +67,12 @@ public sealed class Site : IDisposable
 // a file given as (name, bytes) goes as multipart form data.
 public class Browser(Uri address)
 {
-    readonly HttpClient http = new(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = address };
+    HttpClient http = new() { BaseAddress = address };
 
     string shown, shownUrl;
+
+    // Drops the session's cookie, as a visitor who has not logged in; the page shown stays.
+    public void Forget() => http = new() { BaseAddress = address };
 
     public string Get(string url) => shown = http.GetStringAsync(shownUrl = url).Result;
 
