@@ -14,7 +14,7 @@ http {
   client_body_temp_path $RUN/body; fastcgi_temp_path $RUN/fastcgi; proxy_temp_path $RUN/proxy;
   uwsgi_temp_path $RUN/uwsgi; scgi_temp_path $RUN/scgi;
   server {
-    listen 127.0.0.1:$PORT; root $SITE;
+    listen 127.0.0.1:$PORT; root $SITE; charset utf-8;
     location = / { return 302 /manager.aspx; }
     location / { fastcgi_pass 127.0.0.1:$((PORT + 1)); include /etc/nginx/fastcgi_params; fastcgi_param PATH_INFO "";
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name; }
