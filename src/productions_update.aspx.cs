@@ -40,9 +40,9 @@ public partial class admin_productions_update : System.Web.UI.Page
             Response.Write(db.MessageBoxPage("简介不能为空"));
             return;
         }
-        int content2 = Convert.ToInt32(Request.QueryString["id"]);
+        int id = Convert.ToInt32(Request.QueryString["id"]);
         string strSql2 = "update [productions] set title= '" + title1.Replace("'", "’") + "',url= '" + url1.Replace("'", "’") + "',content= '"+ 
-            content1.Replace("'", "’") + "'  where id = " + content2 + "";
+            content1.Replace("'", "’") + "'  where id = " + id + "";
         int result = db.sqlEx(strSql2);
 
         if (result > 0)
