@@ -22,8 +22,8 @@ public partial class admin_honor_del : System.Web.UI.Page
         //数字 ，单引号影响运算
         string strSql = "delete from [honor] where id = " + id + "";
 
-        int resul = db.sqlEx(strSql);
-        if (resul > 0)
+        int result = db.sqlEx(strSql);
+        if (result > 0)
         {
             Response.Write(db.MessageBox("删除成功！", "honor.aspx"));
         }
