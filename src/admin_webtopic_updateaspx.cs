@@ -45,10 +45,10 @@ public partial class admin_webtopic_updateaspx : System.Web.UI.Page
         else
         {
             int id = Convert.ToInt32(Request.QueryString["id"]);
-            string mysql;
-            mysql = "update [webtopic] set title= '" + ntitle.Replace("'", "’") + "',img= '" + newFilePath.Replace("'", "’") + "',webdate= '" + nadate.Replace("'", "’") + "', type= '" + ntype.Replace("'", "’") + "',  content= '" + mycontent.Replace("'", "’") + "'  where id = " + id + "";
-            int cmd = db.sqlEx(mysql);
-            if (cmd > 0)
+            string strSql;
+            strSql = "update [webtopic] set title= '" + ntitle.Replace("'", "’") + "',img= '" + newFilePath.Replace("'", "’") + "',webdate= '" + nadate.Replace("'", "’") + "', type= '" + ntype.Replace("'", "’") + "',  content= '" + mycontent.Replace("'", "’") + "'  where id = " + id + "";
+            int result = db.sqlEx(strSql);
+            if (result > 0)
             {
                 Response.Write(db.MessageBox("修改成功！", "webtopic.aspx"));
             }
